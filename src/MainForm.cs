@@ -114,9 +114,25 @@ namespace B1Client
             this.ComPort.Handshake = Handshake.None;
             this.ComPort.RtsEnable = false;
             // A threshold of 1 raises DataReceived for every arriving byte, leaving framing to
-            // B1Module.
-            this.ComPort.ReceivedBytesThreshold = 1;
-            this.ComPort.DataReceived += ComPortDataReceivedEventHandler;
+            // B1Module. Mono supports neither, so there a timer polls the port instead.
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                this.ComPort.ReceivedBytesThreshold = 1;
+                this.ComPort.DataReceived += ComPortDataReceivedEventHandler;
+            }
+            else
+            {
+                Timer PollTimer = new Timer();
+                PollTimer.Interval = 10;
+                PollTimer.Tick += (sender, e) =>
+                {
+                    while (this.ComPort.IsOpen && this.ComPort.BytesToRead > 0)
+                    {
+                        this.ComPortDataReceivedEventHandler(sender, null);
+                    }
+                };
+                PollTimer.Start();
+            }
 
             this.InitializeCommands();
         }
@@ -129,9 +145,9 @@ namespace B1Client
         /// <param name="e">              Event Arguments </param>
         private void ComPortDataReceivedEventHandler(Object sender, SerialDataReceivedEventArgs e)
         {
-            // Runs on a serial-port worker thread, not the UI thread. It reads exactly the bytes
-            // available now, which may be part of a packet or several packets;
-            // B1Module.SupplyRxData is left to reassemble them.
+            // Runs on a serial-port worker thread, or on Mono on the UI thread from the polling
+            // timer. It reads exactly the bytes available now, which may be part of a packet or
+            // several packets; B1Module.SupplyRxData is left to reassemble them.
             Byte[] DataReceived = new Byte[ComPort.BytesToRead];
 
             ComPort.Read(DataReceived, 0, DataReceived.Length);
@@ -897,11 +913,9 @@ namespace B1Client
                     this.cbComPort.SelectedIndex = -1;
 
                     MessageBox.Show("Unable to open port.");
+                    return;
                 }
 
-                // Also reached after a failed Open, because the catch above does not return. The
-                // UI then shows "Disconnect" with the port closed, and the branch above undoes
-                // this on the next click.
                 this.btnConnect.Text = "Disconnect";
 
                 this.gbComPortConfig.Enabled = false;
@@ -2493,9 +2507,7 @@ namespace B1Client
         {
             int index = this.cbRfidCommands.SelectedIndex;
 
-            // The <= lets index equal Commands.Length through. ExecuteRfidCommand would then index
-            // past the array.
-            if (index >= 0 && index <= this.Commands.Length)
+            if (index >= 0 && index < this.Commands.Length)
             {
                 this.ExecuteRfidCommand(index);
             }
