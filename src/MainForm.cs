@@ -719,7 +719,7 @@ namespace B1Client
             MethodInvoker action = null;
 
             // The response event can be raised from the serial-port thread. Controls may only be
-            // touched on the UI thread, so the call is marshalled with Invoke.
+            // touched on the UI thread, so the call is marshalled with BeginInvoke.
             if (this.InvokeRequired == true)
             {
                 try
@@ -730,10 +730,11 @@ namespace B1Client
                             this.PackedReceived((ResponseArgs)Packet);
                         };
 
-                    // Invoke blocks the serial thread until the UI has handled the packet.
-                    // Exceptions, for example after the form has been disposed, are only written
-                    // to the debug output.
-                    this.Invoke(action);
+                    // BeginInvoke queues the packet for the UI thread and returns, so the serial
+                    // thread never waits for the UI thread, which may be waiting for it in
+                    // ComPort.Close. Exceptions in queuing, for example after the form has been
+                    // disposed, are only written to the debug output.
+                    this.BeginInvoke(action);
                 }
                 catch (Exception Ex)
                 {

@@ -5,7 +5,9 @@ namespace B1Client.Tests
     using System;
     using System.Globalization;
     using System.Linq;
+    using System.Reflection;
     using System.Text.RegularExpressions;
+    using System.Threading;
     using System.Windows.Forms;
     using Xunit;
 
@@ -51,6 +53,17 @@ namespace B1Client.Tests
                 Assert.Equal("Connect", Connect.Text);
                 Assert.True(Window.Find<GroupBox>("gbComPortConfig").Enabled);
                 Assert.False(Window.Find<TabControl>("tbTx").Enabled);
+
+                // On .NET a reply arrives on the serial thread, which Disconnect's Close waits for:
+                // handing the reply over must not wait for the UI thread. Here an ACK frame.
+                Window.Connect();
+                int Start = Window.Console.Length;
+                B1Module Module = (B1Module)typeof(MainForm).GetField("B1Module", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window.Form);
+                Thread SerialThread = new Thread(() => Module.SupplyRxData(new byte[] { 0x02, 0x03, 0x00, 0xAF, 0xF7, 0x00, 0xF0, 0xE1 })) { IsBackground = true };
+                SerialThread.Start();
+                Assert.True(SerialThread.Join(2000), "The serial thread waits for the UI thread.");
+                Connect.PerformClick();
+                Window.Expect(Start, "]:ACK");
             }
         }
 
