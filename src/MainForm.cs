@@ -99,7 +99,7 @@ namespace B1Client
 
             // Instantiate B1 Module Driver
             this.B1Module = new B1Module();
-            this.B1Module.Response += new EventHandler(this.PackedReceivedEventHandler);
+            this.B1Module.Response += new EventHandler(this.PacketReceivedEventHandler);
             this.B1Module.Request += new EventHandler(this.PacketSendRequestEventHandler);
 
             // Create table with RFID Memory lines
@@ -671,7 +671,7 @@ namespace B1Client
             RFIDMemoryDataReply = true;
 
             // Reads the full map from address 0. The length 728 matches RFIDMemorySize and the
-            // check in PackedReceived.
+            // check in PacketReceived.
             this.B1Module.SendReadFromRFIDMemoryCommand(0, 728);
 
             PrintCommand("Read all B1 memory");
@@ -683,7 +683,7 @@ namespace B1Client
         /// Packet Receive Event. It is being invoked in the correct execution context.
         /// </summary>
         /// <param name="Packet"> Packet Arguments </param>
-        private void PackedReceived(ResponseArgs Packet)
+        private void PacketReceived(ResponseArgs Packet)
         {
             this.rtbConsole.AppendText(this.FormatResponse(Packet));
 
@@ -714,7 +714,7 @@ namespace B1Client
         /// </summary>
         /// <param name="sender"> Event Source </param>
         /// <param name="Packet"> Packet Arguments </param>
-        private void PackedReceivedEventHandler(Object sender, EventArgs Packet)
+        private void PacketReceivedEventHandler(Object sender, EventArgs Packet)
         {
             MethodInvoker action = null;
 
@@ -727,7 +727,7 @@ namespace B1Client
                     if (action == null)
                         action = delegate
                         {
-                            this.PackedReceived((ResponseArgs)Packet);
+                            this.PacketReceived((ResponseArgs)Packet);
                         };
 
                     // BeginInvoke queues the packet for the UI thread and returns, so the serial
@@ -743,7 +743,7 @@ namespace B1Client
             }
             else
             {
-                this.PackedReceived((ResponseArgs)Packet);
+                this.PacketReceived((ResponseArgs)Packet);
             }
         }
 
