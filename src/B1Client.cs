@@ -323,7 +323,7 @@ namespace B1Client
         /// Sends a command to measure die temperature.
         /// </summary>
         /// <param name="TemperatureFormat">Temperature format.</param>
-        void SendMeasureDieTemperatureVoltage(TemperatureFormatT TemperatureFormat);
+        void SendMeasureDieTemperatureCommand(TemperatureFormatT TemperatureFormat);
 
         /// <summary>
         /// Sends a command to set the Idac current.

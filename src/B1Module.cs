@@ -316,7 +316,7 @@ namespace B1Client
             this.SendCommand(UartCommandT.MeasureVoltage, Bytes((int)AdcSource, (int)VoltageFormat));
         }
 
-        public void SendMeasureDieTemperatureVoltage(TemperatureFormatT TemperatureFormat)
+        public void SendMeasureDieTemperatureCommand(TemperatureFormatT TemperatureFormat)
         {
             this.SendCommand(UartCommandT.MeasureDieTemperature, Bytes((int)TemperatureFormat));
         }

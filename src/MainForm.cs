@@ -1182,7 +1182,7 @@ namespace B1Client
                     return;
             }
 
-            this.B1Module.SendMeasureDieTemperatureVoltage(Format);
+            this.B1Module.SendMeasureDieTemperatureCommand(Format);
             PrintCommand("Measure die temperature in " + FormatStr);
         }
 

@@ -83,7 +83,7 @@ namespace B1Client.Tests
             Module.SendEnableComparatorCommand(ComparatorReferenceVoltageT.Ref2V5, ComparatorOutputPinT.EnabledNegated, ComparatorAsyncPacketEdgeSensitivityT.RisingEdge, 63);
             Module.SendSetBaudRateCommand(115200);
             Module.SendReadFromRFIDMemoryCommand(0, 728);
-            Module.SendMeasureDieTemperatureVoltage(TemperatureFormatT.Float_F);
+            Module.SendMeasureDieTemperatureCommand(TemperatureFormatT.Float_F);
 
             string[] Payloads = this.Requests.Select(Frame => MainForm.ByteArrayToString(Frame.Skip(5).Take(Frame.Length - 7).ToArray())).ToArray();
             Assert.Equal(new[] { "0D00FBFFFFFF", "0D020000C03F", "10023202E8030000", "0E0102023F", "0500C20100", "020000D802", "0C05" }, Payloads);
