@@ -670,9 +670,8 @@ namespace B1Client
             // raised.
             RFIDMemoryDataReply = true;
 
-            // Reads the full map from address 0. The length 728 matches RFIDMemorySize and the
-            // check in PacketReceived.
-            this.B1Module.SendReadFromRFIDMemoryCommand(0, 728);
+            // Reads the full map from address 0, as long as the check in PacketReceived expects.
+            this.B1Module.SendReadFromRFIDMemoryCommand(0, RFIDMemorySize);
 
             PrintCommand("Read all B1 memory");
         }
