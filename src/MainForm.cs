@@ -715,25 +715,20 @@ namespace B1Client
         /// <param name="Packet"> Packet Arguments </param>
         private void PacketReceivedEventHandler(Object sender, EventArgs Packet)
         {
-            MethodInvoker action = null;
-
             // The response event can be raised from the serial-port thread. Controls may only be
             // touched on the UI thread, so the call is marshalled with BeginInvoke.
             if (this.InvokeRequired == true)
             {
                 try
                 {
-                    if (action == null)
-                        action = delegate
-                        {
-                            this.PacketReceived((ResponseArgs)Packet);
-                        };
-
                     // BeginInvoke queues the packet for the UI thread and returns, so the serial
                     // thread never waits for the UI thread, which may be waiting for it in
                     // ComPort.Close. Exceptions in queuing, for example after the form has been
                     // disposed, are only written to the debug output.
-                    this.BeginInvoke(action);
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        this.PacketReceived((ResponseArgs)Packet);
+                    });
                 }
                 catch (Exception Ex)
                 {
@@ -1659,7 +1654,7 @@ namespace B1Client
 
             this.B1Module.SendSetAesKeyCommand(ba);
 
-            PrintCommand("Set AES Key to " + B1Client.MainForm.ByteArrayToString(ba));
+            PrintCommand("Set AES Key to " + ByteArrayToString(ba));
         }
 
         private void BtnSetAesIVClick(object sender, EventArgs e)
@@ -1674,7 +1669,7 @@ namespace B1Client
 
             this.B1Module.SendSetAesInitVectorCommand(ba);
 
-            PrintCommand("Set AES IV to " + B1Client.MainForm.ByteArrayToString(ba));
+            PrintCommand("Set AES IV to " + ByteArrayToString(ba));
         }
 
         private void BtnUseAesKeyClick(object sender, EventArgs e)
@@ -1691,7 +1686,7 @@ namespace B1Client
             // after Set so that both sides match.
             this.B1Module.AESKey = ba;
 
-            MessageBox.Show("AES Key " + B1Client.MainForm.ByteArrayToString(ba) + " will be used when communicating with module.");
+            MessageBox.Show("AES Key " + ByteArrayToString(ba) + " will be used when communicating with module.");
             return;
         }
 
@@ -1707,7 +1702,7 @@ namespace B1Client
 
             this.B1Module.AESIV = ba;
 
-            MessageBox.Show("AES IV " + B1Client.MainForm.ByteArrayToString(ba) + " will be used when communicating with module.");
+            MessageBox.Show("AES IV " + ByteArrayToString(ba) + " will be used when communicating with module.");
             return;
         }
 
