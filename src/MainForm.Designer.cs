@@ -34,7 +34,7 @@ namespace B1Client
         private System.Windows.Forms.GroupBox gbHeaderType;
         private System.Windows.Forms.RadioButton rbB;
         private System.Windows.Forms.RadioButton rbA;
-        private System.Windows.Forms.GroupBox gb;
+        private System.Windows.Forms.GroupBox gbDataType;
         private System.Windows.Forms.RadioButton rbEncrypted;
         private System.Windows.Forms.RadioButton rbPlain;
         private System.Windows.Forms.Button btnConnect;
@@ -106,7 +106,7 @@ namespace B1Client
         private System.Windows.Forms.DataGridView dgvRfidMemory;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddressHex;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddressDec;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SizeBytes;
         private System.Windows.Forms.DataGridViewTextBoxColumn Description;
         private System.Windows.Forms.DataGridViewTextBoxColumn Access;
         private System.Windows.Forms.DataGridViewTextBoxColumn Value;
@@ -124,7 +124,7 @@ namespace B1Client
         private System.Windows.Forms.Label lblRfidCommandParameter2;
         private System.Windows.Forms.Label lblRfidCommandParameter1;
         private System.Windows.Forms.ComboBox cbRfidCommands;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblRfidCommand;
         private TabPage tbRfidInfo;
         private Label lblResult;
         private Label lblTagType;
@@ -244,12 +244,12 @@ namespace B1Client
             this.lblRfidCommandParameter2 = new System.Windows.Forms.Label();
             this.lblRfidCommandParameter1 = new System.Windows.Forms.Label();
             this.cbRfidCommands = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblRfidCommand = new System.Windows.Forms.Label();
             this.tbRfidMemory = new System.Windows.Forms.TabPage();
             this.dgvRfidMemory = new System.Windows.Forms.DataGridView();
             this.AddressHex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AddressDec = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Size = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SizeBytes = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Description = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Access = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Value = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -266,7 +266,7 @@ namespace B1Client
             this.gbHeaderType = new System.Windows.Forms.GroupBox();
             this.rbB = new System.Windows.Forms.RadioButton();
             this.rbA = new System.Windows.Forms.RadioButton();
-            this.gb = new System.Windows.Forms.GroupBox();
+            this.gbDataType = new System.Windows.Forms.GroupBox();
             this.rbEncrypted = new System.Windows.Forms.RadioButton();
             this.rbPlain = new System.Windows.Forms.RadioButton();
             this.btnConnect = new System.Windows.Forms.Button();
@@ -282,7 +282,7 @@ namespace B1Client
             this.tbRfidInfo.SuspendLayout();
             this.gbComPortConfig.SuspendLayout();
             this.gbHeaderType.SuspendLayout();
-            this.gb.SuspendLayout();
+            this.gbDataType.SuspendLayout();
             this.SuspendLayout();
             // 
             // rtbConsole
@@ -1154,7 +1154,7 @@ namespace B1Client
             this.tbRfidCommands.Controls.Add(this.btnExecute);
             this.tbRfidCommands.Controls.Add(this.gbRfidCommandParameters);
             this.tbRfidCommands.Controls.Add(this.cbRfidCommands);
-            this.tbRfidCommands.Controls.Add(this.label1);
+            this.tbRfidCommands.Controls.Add(this.lblRfidCommand);
             this.tbRfidCommands.Location = new System.Drawing.Point(4, 22);
             this.tbRfidCommands.Name = "tbRfidCommands";
             this.tbRfidCommands.Size = new System.Drawing.Size(618, 366);
@@ -1286,14 +1286,14 @@ namespace B1Client
             this.cbRfidCommands.TabIndex = 1;
             this.cbRfidCommands.SelectedIndexChanged += new System.EventHandler(this.CbRfidCommandsSelectedIndexChanged);
             // 
-            // label1
+            // lblRfidCommand
             // 
-            this.label1.Location = new System.Drawing.Point(3, 10);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(68, 23);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Command:";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblRfidCommand.Location = new System.Drawing.Point(3, 10);
+            this.lblRfidCommand.Name = "lblRfidCommand";
+            this.lblRfidCommand.Size = new System.Drawing.Size(68, 23);
+            this.lblRfidCommand.TabIndex = 0;
+            this.lblRfidCommand.Text = "Command:";
+            this.lblRfidCommand.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tbRfidMemory
             // 
@@ -1319,7 +1319,7 @@ namespace B1Client
             this.dgvRfidMemory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.AddressHex,
             this.AddressDec,
-            this.Size,
+            this.SizeBytes,
             this.Description,
             this.Access,
             this.Value});
@@ -1350,15 +1350,15 @@ namespace B1Client
             this.AddressDec.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.AddressDec.Width = 80;
             // 
-            // Size
+            // SizeBytes
             // 
-            this.Size.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
-            this.Size.HeaderText = "Size [bytes]";
-            this.Size.Name = "Size";
-            this.Size.ReadOnly = true;
-            this.Size.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.Size.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.Size.Width = 67;
+            this.SizeBytes.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+            this.SizeBytes.HeaderText = "Size [bytes]";
+            this.SizeBytes.Name = "SizeBytes";
+            this.SizeBytes.ReadOnly = true;
+            this.SizeBytes.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.SizeBytes.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.SizeBytes.Width = 67;
             // 
             // Description
             // 
@@ -1527,16 +1527,16 @@ namespace B1Client
             this.rbA.UseVisualStyleBackColor = true;
             this.rbA.CheckedChanged += new System.EventHandler(this.RbACheckedChanged);
             // 
-            // gb
+            // gbDataType
             // 
-            this.gb.Controls.Add(this.rbEncrypted);
-            this.gb.Controls.Add(this.rbPlain);
-            this.gb.Location = new System.Drawing.Point(310, 12);
-            this.gb.Name = "gb";
-            this.gb.Size = new System.Drawing.Size(95, 82);
-            this.gb.TabIndex = 0;
-            this.gb.TabStop = false;
-            this.gb.Text = "Data Type";
+            this.gbDataType.Controls.Add(this.rbEncrypted);
+            this.gbDataType.Controls.Add(this.rbPlain);
+            this.gbDataType.Location = new System.Drawing.Point(310, 12);
+            this.gbDataType.Name = "gbDataType";
+            this.gbDataType.Size = new System.Drawing.Size(95, 82);
+            this.gbDataType.TabIndex = 0;
+            this.gbDataType.TabStop = false;
+            this.gbDataType.Text = "Data Type";
             // 
             // rbEncrypted
             // 
@@ -1579,7 +1579,7 @@ namespace B1Client
             this.Controls.Add(this.tbTx);
             this.Controls.Add(this.gbConsole);
             this.Controls.Add(this.gbHeaderType);
-            this.Controls.Add(this.gb);
+            this.Controls.Add(this.gbDataType);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "MainForm";
             this.Text = "B1Client v1.6";
@@ -1598,7 +1598,7 @@ namespace B1Client
             this.tbRfidInfo.ResumeLayout(false);
             this.gbComPortConfig.ResumeLayout(false);
             this.gbHeaderType.ResumeLayout(false);
-            this.gb.ResumeLayout(false);
+            this.gbDataType.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
