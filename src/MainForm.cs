@@ -58,10 +58,10 @@ namespace B1Client
         /// <summary> Array of available commands. </summary>
         private CommandT[] Commands = new CommandT[33];
 
-        /// <summary> Array of venue pointers for parameter edit boxes. </summary>
+        /// <summary> Parameter edit boxes of the RFID Commands tab, in order. </summary>
         TextBox[] tbParameters = new TextBox[5];
 
-        /// <summary> Array of venue pointers for parameter labels. </summary>
+        /// <summary> Parameter labels of the RFID Commands tab, in order. </summary>
         Label[] lblLabels = new Label[5];
 
         /// <summary> True when PacketReceived is supposed to read the RFID Memory values. </summary>
@@ -709,7 +709,7 @@ namespace B1Client
         }
 
         /// <summary>
-        /// Packet Receive Event. It assures that the invokeres thread is the one that created this display (main) thread.
+        /// Packet Receive Event. It assures that the packet is handled on the thread that created this display (main) thread.
         /// </summary>
         /// <param name="sender"> Event Source </param>
         /// <param name="Packet"> Packet Arguments </param>
