@@ -670,7 +670,7 @@ namespace B1Client
             // raised.
             RFIDMemoryDataReply = true;
 
-            // Reads the full map from address 0, as long as the check in PacketReceived expects.
+            // Reads the full map from address 0: the length that the check in PacketReceived expects.
             this.B1Module.SendReadFromRFIDMemoryCommand(0, RFIDMemorySize);
 
             PrintCommand("Read all B1 memory");
